@@ -65,8 +65,8 @@ namespace GradTuner
         {
             #region инициализация графики
             gGraph = Graphics.FromImage(iGraph);
-            wGraph = pbGraph.Width;
-            hGraph = pbGraph.Height;
+            wGraph = iGraph.Width;
+            hGraph = iGraph.Height;
             pbGraph.Image = iGraph;
             // Замещающий множитель
             V = 176f / (maxV - minV + a);
