@@ -61,7 +61,6 @@ namespace GradTuner
         public ComPort()
         {
             BaudRate = 9600;
-            tmrDataSend.AutoReset = true;
             tmrDataSend.Elapsed += tmrDataSend_Tick;
             tmrConnection.AutoReset = false;
             tmrConnection.Elapsed += tmrConnection_Tick;
