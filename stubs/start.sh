@@ -7,7 +7,7 @@
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
 [ "$here/ptyshim.so" -nt "$here/ptyshim.c" ] || gcc -shared -fPIC -o "$here/ptyshim.so" "$here/ptyshim.c" -ldl || exit 1
-[ -f "$root/bin/Debug/GradTuner.exe" ] || xbuild /nologo /v:minimal "$root/GradTuner.csproj" || exit 1
+xbuild /nologo /v:quiet "$root/GradTuner.csproj" >/dev/null || exit 1
 python3 "$here/grad_line.py" /tmp/ttyGRAD 3 5:1 12 <&0 &
 line=$!
 LD_PRELOAD="$here/ptyshim.so" mono "$root/bin/Debug/GradTuner.exe"
