@@ -31,6 +31,8 @@ namespace GradTuner.Tests
             return list.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(s => s.Text))).ToArray();
         }
         string[] Log() { return Log(C<ListView>("ListLog")); }
+        static string[] Log(frmMonitor mon) { return Log(Field<ListView>(mon, "ListLog")); }
+        string Archive { get { return ((FileStream)C<StreamWriter>("History").BaseStream).Name; } }
 
         /// <summary>
         /// Главное окно, как его открывает Program, с путем линии в поле COM-порта
@@ -62,7 +64,7 @@ namespace GradTuner.Tests
                 return;
             if (Port.IsOpen)
                 Click("cmdStop");
-            string archive = ((FileStream)C<StreamWriter>("History").BaseStream).Name;
+            string archive = Archive;
             form.Close();
             form.Dispose();
             form = null;
@@ -82,7 +84,7 @@ namespace GradTuner.Tests
             Wait(() => Status("lblNowTime") != clock, "ход часов");
             StringAssert.IsMatch(@"^\d\d:\d\d:\d\d$", Status("lblNowTime"));
 
-            Assert.IsTrue(File.Exists(((FileStream)C<StreamWriter>("History").BaseStream).Name));
+            Assert.IsTrue(File.Exists(Archive));
         }
 
         [Test]
@@ -222,8 +224,7 @@ namespace GradTuner.Tests
             Click("cmdLogClear");
             Assert.AreEqual(new[] { "Очистка журнала" }, Log());
 
-            string archive = ((FileStream)C<StreamWriter>("History").BaseStream).Name;
-            using (var reader = new StreamReader(new FileStream(archive, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.GetEncoding(1251)))
+            using (var reader = new StreamReader(new FileStream(Archive, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.GetEncoding(1251)))
             {
                 string[] lines = reader.ReadToEnd().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 Assert.AreEqual("№;Дата и время;Событие;", lines[0]);
@@ -285,15 +286,15 @@ namespace GradTuner.Tests
 
                 Say("alarm 5 1");
                 Wait(() => Tile(mon, 5).BackColor == Color.Red, "тревога");
-                Assert.AreEqual("5|Тревога", Log(Field<ListView>(mon, "ListLog"))[0]);
+                Assert.AreEqual("5|Тревога", Log(mon)[0]);
 
                 Say("mute 12 1");
                 Wait(() => Tile(mon, 12).BackColor == Color.Blue, "неисправность");
                 CollectionAssert.AreEqual(new[] { "12|Неисправность!", "12|Нет связи. Попытка 3", "12|Нет связи. Попытка 2", "12|Нет связи. Попытка 1" },
-                    Log(Field<ListView>(mon, "ListLog")).Take(4));
+                    Log(mon).Take(4));
                 Say("mute 12 0");
                 Wait(() => Tile(mon, 12).BackColor == Color.Green, "восстановление");
-                Assert.AreEqual("|Связь восстановлена", Log(Field<ListView>(mon, "ListLog"))[0]);
+                Assert.AreEqual("|Связь восстановлена", Log(mon)[0]);
             });
             Assert.AreEqual(DialogResult.OK, result);
             long rx = Port.RxBytes;
@@ -310,7 +311,7 @@ namespace GradTuner.Tests
             {
                 ClickTile(mon, 2);
                 Assert.AreEqual(Color.Yellow, Tile(mon, 2).BackColor);
-                Wait(() => Log(Field<ListView>(mon, "ListLog")).Contains("2|Нет связи. Попытка 1"), "опрос выбранного");
+                Wait(() => Log(mon).Contains("2|Нет связи. Попытка 1"), "опрос выбранного");
                 ClickTile(mon, 2);
                 Assert.AreEqual(Color.Gray, Tile(mon, 2).BackColor);
                 Assert.IsFalse(Tile(mon, 2).EnableDevice);
@@ -325,7 +326,7 @@ namespace GradTuner.Tests
                 Wait(() => Port.TxBytes > tx + 5, "опрос всех");
 
                 Press(mon, "cmdLogClear");
-                Assert.AreEqual(new[] { "|Очистка журнала" }, Log(Field<ListView>(mon, "ListLog")));
+                Assert.AreEqual(new[] { "|Очистка журнала" }, Log(mon));
                 Press(mon, "cmdLogSave");
                 string[] saved = File.ReadAllLines(SavePath, Encoding.GetEncoding(1251));
                 Assert.AreEqual("№;Дата и время;Устройство;Событие;", saved[0]);
