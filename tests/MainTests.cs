@@ -106,7 +106,8 @@ namespace GradTuner.Tests
         [Test]
         public void StartShowsStateAlarmVoltageAndStopEndsPolling()
         {
-            Open("1");
+            Open("1", "5:1");
+            Search();
             Start();
             Assert.AreEqual("Двухпозиционный", Text("lTypeDevice"));
             Assert.AreEqual("Литера 2", Text("lblSyncType"));
@@ -140,6 +141,11 @@ namespace GradTuner.Tests
             long tx = Port.TxBytes;
             Pause(300);
             Assert.AreEqual(tx, Port.TxBytes);
+
+            C<ComboBox>("cmbAddr").Text = "5";
+            Click("cmdStart");
+            Wait(() => Text("lTypeDevice") == "Однопозиционный", "тип второго извещателя");
+            Assert.IsTrue(C<CheckBox>("chEditCount").Enabled);
         }
 
         [Test]

@@ -439,6 +439,7 @@ namespace GradTuner
                 lblStatusCOM.ForeColor = Color.Black;
             }
             fFirstStart = false;
+            TypeDevice = 0;
             cmdStart.Enabled = true;
             cmdSearchDevices.Enabled = true;
             cmbSelCom.Enabled = true;
