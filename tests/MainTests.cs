@@ -134,6 +134,9 @@ namespace GradTuner.Tests
             Say("volt 1 255");
             Wait(() => Text("lblCheckVolt") == "отсутствует", "нет сигнала");
 
+            // Без ответа в пути: принятый до СТОП ответ, обработанный после него, снова задал бы тип
+            Say("mute 1 1");
+            Pause(300);
             Click("cmdStop");
             Assert.AreEqual("Стоп", Log()[0]);
             Assert.IsTrue(C<Button>("cmdStart").Enabled);
@@ -336,7 +339,7 @@ namespace GradTuner.Tests
                 Press(mon, "cmdLogSave");
                 string[] saved = File.ReadAllLines(SavePath, Encoding.GetEncoding(1251));
                 Assert.AreEqual("№;Дата и время;Устройство;Событие;", saved[0]);
-                StringAssert.EndsWith(";;Очистка журнала;", saved[1]);
+                StringAssert.EndsWith(";;Очистка журнала;", saved[saved.Length - 2]);
             });
 
             Assert.AreEqual(DialogResult.Abort, Monitor(mon => Port.Close()));
