@@ -29,6 +29,8 @@ namespace GradTuner
         Graphics graph;
 
         int numDevice;
+        // Идет опрос (таймер при этом не останавливается, чтобы не включить его после остановки извне)
+        int fPolling;
         int numMess = 1;
 
         public frmMonitor()
@@ -95,6 +97,9 @@ namespace GradTuner
             pb.BackColor = c;
             graph.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
             TextRenderer.DrawText(graph, n.ToString(), font, pb.ClientRectangle, Color.Black, pb.BackColor);
+            graph.Dispose();
+            font.Dispose();
+            pb.BackgroundImage?.Dispose();
             pb.BackgroundImage = bmp;
         }
 
@@ -147,83 +152,89 @@ namespace GradTuner
         {
             Devices _curret_dev;
 
-            tmrMonitor.Stop();
-            graph = Graphics.FromImage(bmp);
-
-            if (numDevice != 0)
+            if (Interlocked.Exchange(ref fPolling, 1) == 1) return;
+            try
             {
-                ControlHelper.InvokeEx(this, () => ((Devices)gbDevices.Controls[numDevice - 1]).Image = null);
-            }
+                if (graph == null) graph = Graphics.FromImage(bmp);
 
-            numDevice %= 30;
-            while (numDevice < 30)
-            {
-                _curret_dev = (Devices)gbDevices.Controls[numDevice++];
-                
-                if (_curret_dev.EnableDevice)
+                if (numDevice != 0)
                 {
-                    ControlHelper.InvokeEx(this, () =>
-                    {
-                        graph.DrawRectangle(_curret_dev.Fault ? PenRed : PenBlue, rect);
-                        _curret_dev.Image = bmp;
-                    });
+                    ControlHelper.InvokeEx(this, () => ((Devices)gbDevices.Controls[numDevice - 1]).Image = null);
+                }
 
-                    cPort.AddrDev = (byte)numDevice;
-
-                    // Рассылка маркера опроса по всем устройствам
-                    if (cPort.Send_Cmd_Request())
+                numDevice %= 30;
+                while (numDevice < 30)
+                {
+                    _curret_dev = (Devices)gbDevices.Controls[numDevice++];
+                
+                    if (_curret_dev.EnableDevice)
                     {
-                        Thread.Sleep(30);
-                        if (cPort.Send_Request()) 
+                        ControlHelper.InvokeEx(this, () =>
                         {
-                            Debug.WriteLine("Получили ответ на маркер опроса\r\n");
-                        };
-                    }
+                            graph.DrawRectangle(_curret_dev.Fault ? PenRed : PenBlue, rect);
+                            _curret_dev.Image = bmp;
+                        });
 
-                    ControlHelper.InvokeEx(this, () =>
-                    {
-                        if (_curret_dev.EnableDevice)
+                        cPort.AddrDev = (byte)numDevice;
+
+                        // Рассылка маркера опроса по всем устройствам
+                        if (cPort.Send_Cmd_Request())
                         {
-                            if ((byte)(cPort.RxData[0] & 0x1F) == (byte)numDevice)
+                            Thread.Sleep(30);
+                            if (cPort.Send_Request()) 
                             {
-                                if (_curret_dev.Fault)
-                                {
-                                    AddLog("", "Связь восстановлена", Color.Green);
-                                    _curret_dev.Fault = false;
-                                    _curret_dev.Alarm = false;
-                                }
-                                if (cPort.RxData[8] == 0)
-                                {
-                                    DrawBack(_curret_dev, numDevice, Color.Green);
-                                    _curret_dev.Alarm = false;
-                                }
-                                else if (!_curret_dev.Alarm)
-                                {
-                                    DrawBack(_curret_dev, numDevice, Color.Red);
-                                    AddLog(numDevice.ToString(), "Тревога", Color.Red);
-                                    _curret_dev.Alarm = true;
-                                }
-                            }
-                            else if (!_curret_dev.Fault)
-                            {
-                                if (_curret_dev.Count < 3)
-                                {
-                                    _curret_dev.Count++;
-                                    AddLog(numDevice.ToString(), "Нет связи. Попытка " + _curret_dev.Count, Color.Blue);
-                                }
-                                else
-                                {
-                                    AddLog(numDevice.ToString(), "Неисправность!", Color.Red);
-                                    DrawBack(_curret_dev, numDevice, Color.Blue);
-                                    _curret_dev.Fault = true;
-                                }
-                            }
+                                Debug.WriteLine("Получили ответ на маркер опроса\r\n");
+                            };
                         }
-                    });
-                    break;
+
+                        ControlHelper.InvokeEx(this, () =>
+                        {
+                            if (_curret_dev.EnableDevice)
+                            {
+                                if ((byte)(cPort.RxData[0] & 0x1F) == (byte)numDevice)
+                                {
+                                    if (_curret_dev.Fault)
+                                    {
+                                        AddLog("", "Связь восстановлена", Color.Green);
+                                        _curret_dev.Fault = false;
+                                        _curret_dev.Alarm = false;
+                                    }
+                                    if (cPort.RxData[8] == 0)
+                                    {
+                                        DrawBack(_curret_dev, numDevice, Color.Green);
+                                        _curret_dev.Alarm = false;
+                                    }
+                                    else if (!_curret_dev.Alarm)
+                                    {
+                                        DrawBack(_curret_dev, numDevice, Color.Red);
+                                        AddLog(numDevice.ToString(), "Тревога", Color.Red);
+                                        _curret_dev.Alarm = true;
+                                    }
+                                }
+                                else if (!_curret_dev.Fault)
+                                {
+                                    if (_curret_dev.Count < 3)
+                                    {
+                                        _curret_dev.Count++;
+                                        AddLog(numDevice.ToString(), "Нет связи. Попытка " + _curret_dev.Count, Color.Blue);
+                                    }
+                                    else
+                                    {
+                                        AddLog(numDevice.ToString(), "Неисправность!", Color.Red);
+                                        DrawBack(_curret_dev, numDevice, Color.Blue);
+                                        _curret_dev.Fault = true;
+                                    }
+                                }
+                            }
+                        });
+                        break;
+                    }
                 }
             }
-            tmrMonitor.Start();
+            finally
+            {
+                fPolling = 0;
+            }
         }
 
         private void cmdLogSave_Click(object sender, EventArgs e)

@@ -342,7 +342,9 @@ namespace GradTuner.Tests
                 StringAssert.EndsWith(";;Очистка журнала;", saved[saved.Length - 2]);
             });
 
-            Assert.AreEqual(DialogResult.Abort, Monitor(mon => Port.Close()));
+            // Отказ порта при открытом мониторе: опрос монитора останавливается, ошибка показана один раз
+            Assert.AreEqual(DialogResult.Abort, Monitor(mon => { Port.Close(); Pause(500); }));
+            Assert.AreEqual(1, Boxes.Count(b => b.Contains("Не удалось установить связь")));
             Assert.AreEqual("Стоп", Log()[0]);
             Assert.IsTrue(C<Button>("cmdStart").Enabled);
         }

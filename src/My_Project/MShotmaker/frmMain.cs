@@ -586,38 +586,44 @@ namespace GradTuner
             frmFindDevice frmFD = new frmFindDevice();
             
             frmFD.Show();
-            for (byte i = 1; i < 31; i++)
+            try
             {
-                frmFD.SetSatus(i);
-                at = (byte)(CheckAddr(i) ? 160 : 32);
-                mark[0] = (byte)(at | i);
-                pSearch.Write(mark, 0, 1);
-                
-                do { } while (pSearch.BytesToWrite > 0);
-                Thread.Sleep(150);
-                if (pSearch.BytesToRead > 0)
+                for (byte i = 1; i < 31; i++)
                 {
-                    pSearch.Read(mark, 0, 1);
-                    pSearch.DiscardInBuffer();
-                    ControlHelper.InvokeEx(this, () =>
+                    frmFD.SetSatus(i);
+                    at = (byte)(CheckAddr(i) ? 160 : 32);
+                    mark[0] = (byte)(at | i);
+                    pSearch.Write(mark, 0, 1);
+                
+                    do { } while (pSearch.BytesToWrite > 0);
+                    Thread.Sleep(150);
+                    if (pSearch.BytesToRead > 0)
                     {
-                        frmFD.SetSatus(i);
-
-                        if (cmbAddr.FindString((mark[0] & 31).ToString()) == -1)
+                        pSearch.Read(mark, 0, 1);
+                        pSearch.DiscardInBuffer();
+                        ControlHelper.InvokeEx(this, () =>
                         {
-                            cmbAddr.Items.Add(mark[0] & 31);
-                        }
+                            frmFD.SetSatus(i);
 
-                    });
-                }
+                            if (cmbAddr.FindString((mark[0] & 31).ToString()) == -1)
+                            {
+                                cmbAddr.Items.Add(mark[0] & 31);
+                            }
+
+                        });
+                    }
                 
 
-            }
+                }
 
-            MessageBox.Show("Поиск завершен. Найдено устройств: " + cmbAddr.Items.Count + ".\n" +
-                "Адреса всех найденных устройств добавлены в список.", "Поиск устройств", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            pSearch.Dispose();
-            frmFD.Dispose();
+                MessageBox.Show("Поиск завершен. Найдено устройств: " + cmbAddr.Items.Count + ".\n" +
+                    "Адреса всех найденных устройств добавлены в список.", "Поиск устройств", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            finally
+            {
+                pSearch.Dispose();
+                frmFD.Dispose();
+            }
             if (cmbAddr.Items.Count > 0)
                 cmbAddr.SelectedIndex = 0;
         }
