@@ -13,7 +13,7 @@ namespace GradTuner
         /// Показать опрашиваемый адрес
         /// </summary>
         /// <param name="addr">Адрес извещателя 1..30</param>
-        public void SetSatus(int addr)
+        public void SetStatus(int addr)
         {
             lblStatus.Text = "Опрос адреса " + addr + " из 30";
             pbStatus.Value = addr;

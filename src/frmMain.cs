@@ -590,7 +590,7 @@ namespace GradTuner
             {
                 for (byte i = 1; i < 31; i++)
                 {
-                    frmFD.SetSatus(i);
+                    frmFD.SetStatus(i);
                     at = (byte)(CheckAddr(i) ? 160 : 32);
                     mark[0] = (byte)(at | i);
                     pSearch.Write(mark, 0, 1);
@@ -603,7 +603,7 @@ namespace GradTuner
                         pSearch.DiscardInBuffer();
                         ControlHelper.InvokeEx(this, () =>
                         {
-                            frmFD.SetSatus(i);
+                            frmFD.SetStatus(i);
 
                             if (cmbAddr.FindString((mark[0] & 31).ToString()) == -1)
                             {

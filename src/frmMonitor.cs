@@ -150,7 +150,7 @@ namespace GradTuner
 
         void tmrMonitor_Tick(object sender, EventArgs e)
         {
-            Devices _curret_dev;
+            Devices _current_dev;
 
             if (Interlocked.Exchange(ref fPolling, 1) == 1) return;
             try
@@ -165,14 +165,14 @@ namespace GradTuner
                 numDevice %= 30;
                 while (numDevice < 30)
                 {
-                    _curret_dev = (Devices)gbDevices.Controls[numDevice++];
+                    _current_dev = (Devices)gbDevices.Controls[numDevice++];
                 
-                    if (_curret_dev.EnableDevice)
+                    if (_current_dev.EnableDevice)
                     {
                         ControlHelper.InvokeEx(this, () =>
                         {
-                            graph.DrawRectangle(_curret_dev.Fault ? PenRed : PenBlue, rect);
-                            _curret_dev.Image = bmp;
+                            graph.DrawRectangle(_current_dev.Fault ? PenRed : PenBlue, rect);
+                            _current_dev.Image = bmp;
                         });
 
                         cPort.AddrDev = (byte)numDevice;
@@ -189,40 +189,40 @@ namespace GradTuner
 
                         ControlHelper.InvokeEx(this, () =>
                         {
-                            if (_curret_dev.EnableDevice)
+                            if (_current_dev.EnableDevice)
                             {
                                 if ((byte)(cPort.RxData[0] & 0x1F) == (byte)numDevice)
                                 {
-                                    if (_curret_dev.Fault)
+                                    if (_current_dev.Fault)
                                     {
                                         AddLog("", "Связь восстановлена", Color.Green);
-                                        _curret_dev.Fault = false;
-                                        _curret_dev.Alarm = false;
+                                        _current_dev.Fault = false;
+                                        _current_dev.Alarm = false;
                                     }
                                     if (cPort.RxData[8] == 0)
                                     {
-                                        DrawBack(_curret_dev, numDevice, Color.Green);
-                                        _curret_dev.Alarm = false;
+                                        DrawBack(_current_dev, numDevice, Color.Green);
+                                        _current_dev.Alarm = false;
                                     }
-                                    else if (!_curret_dev.Alarm)
+                                    else if (!_current_dev.Alarm)
                                     {
-                                        DrawBack(_curret_dev, numDevice, Color.Red);
+                                        DrawBack(_current_dev, numDevice, Color.Red);
                                         AddLog(numDevice.ToString(), "Тревога", Color.Red);
-                                        _curret_dev.Alarm = true;
+                                        _current_dev.Alarm = true;
                                     }
                                 }
-                                else if (!_curret_dev.Fault)
+                                else if (!_current_dev.Fault)
                                 {
-                                    if (_curret_dev.Count < 3)
+                                    if (_current_dev.Count < 3)
                                     {
-                                        _curret_dev.Count++;
-                                        AddLog(numDevice.ToString(), "Нет связи. Попытка " + _curret_dev.Count, Color.Blue);
+                                        _current_dev.Count++;
+                                        AddLog(numDevice.ToString(), "Нет связи. Попытка " + _current_dev.Count, Color.Blue);
                                     }
                                     else
                                     {
                                         AddLog(numDevice.ToString(), "Неисправность!", Color.Red);
-                                        DrawBack(_curret_dev, numDevice, Color.Blue);
-                                        _curret_dev.Fault = true;
+                                        DrawBack(_current_dev, numDevice, Color.Blue);
+                                        _current_dev.Fault = true;
                                     }
                                 }
                             }
