@@ -29,7 +29,7 @@ namespace GradTuner
         private Bitmap iGraph = new Bitmap(400, 176);
         private Point[] pGraph = new Point[80];
         private byte[] bGraph = new byte[80];
-        private int hGraph, wGraph, a = 0, b = 7;
+        private int hGraph, wGraph, marginV = 0, shiftV = 7;
         private long maxV = 0xFF, minV = 0;
         private float V;
 
@@ -69,7 +69,7 @@ namespace GradTuner
             hGraph = iGraph.Height;
             pbGraph.Image = iGraph;
             // Замещающий множитель
-            V = 176f / (maxV - minV + a);
+            V = (float)hGraph / (maxV - minV + marginV);
             PropertyInfo = pbGraph.GetType().GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic);
             PropertyInfo.SetValue(pbGraph, true, null);
             gGraph.InterpolationMode = InterpolationMode.HighQualityBilinear;
@@ -273,22 +273,22 @@ namespace GradTuner
             int lY = 0;
             switch (sens)
             {
-                case 1: lY = (int)(176f - V * 150);
+                case 1: lY = (int)(hGraph - V * 150);
                     break;
-                case 2: lY = (int)(176f - V * 100);
+                case 2: lY = (int)(hGraph - V * 100);
                     break;
-                case 3: lY = (int)(176f - V * 70);
+                case 3: lY = (int)(hGraph - V * 70);
                     break;
-                case 4: lY = (int)(176f - V * 50);
+                case 4: lY = (int)(hGraph - V * 50);
                     break;
 
             }
             
-            gGraph.DrawLine(Pens.Red, 0, lY, 400, lY);
+            gGraph.DrawLine(Pens.Red, 0, lY, wGraph, lY);
 
             for (i = 0; i < wGraph / 5; i++)
             {
-                pGraph[i] = new Point(i * 5, (int)(176f - V * (bGraph[i] + b)));
+                pGraph[i] = new Point(i * 5, (int)(hGraph - V * (bGraph[i] + shiftV)));
             }
 
             gGraph.DrawLines(Pens.Blue, pGraph);
