@@ -62,13 +62,13 @@ namespace GradTuner
             PropertyInfo.SetValue(ListLog, true, null);
 
             cPort.ErrorDataReceived += Error_Data_Received;
-            cPort.ConnectionFailure += new Action<string>(Connection_Failure);
+            cPort.ConnectionFailure += Connection_Failure;
 
             cPort.TestDelaySleep();
 
             tmrMonitor = new System.Timers.Timer();
             tmrMonitor.Interval = 50;
-            tmrMonitor.Elapsed += new ElapsedEventHandler(tmrMonitor_Tick);
+            tmrMonitor.Elapsed += tmrMonitor_Tick;
             tmrMonitor.Enabled = true;
 
             Sound = new SoundPlayer();
@@ -191,7 +191,7 @@ namespace GradTuner
                         {
                             if (_current_dev.EnableDevice)
                             {
-                                if ((byte)(cPort.RxData[0] & 0x1F) == (byte)numDevice)
+                                if ((cPort.RxData[0] & 0x1F) == numDevice)
                                 {
                                     if (_current_dev.Fault)
                                     {
