@@ -407,7 +407,6 @@ namespace GradTuner
                 ListLog.Items[hist - 1].Remove();
 
             ////Запись в файл журнал
-            sLog = "";
             sLog = sLog + (numMess++) + ";";
             sLog = sLog + ListLog.Items[0].SubItems[1].Text + ";";
             sLog = sLog + ListLog.Items[0].SubItems[2].Text + ";";
@@ -504,8 +503,7 @@ namespace GradTuner
         /// </summary>
         private void cmdAppSens_Click(object sender, EventArgs e)
         {
-            byte byteSens = (byte)numSens.Value;
-            cPort.Send_Cmd_buff(5, byteSens);
+            cPort.Send_Cmd_buff(5, (byte)numSens.Value);
             chEditSens.Checked = false;
         }
 
@@ -630,9 +628,7 @@ namespace GradTuner
 
         private void cmdAppAddr_Click(object sender, EventArgs e)
         {
-            byte byteAddr = (byte)numNewAddr.Value;
-            
-            cPort.Send_Cmd_buff(6, byteAddr);
+            cPort.Send_Cmd_buff(6, (byte)numNewAddr.Value);
             AddLog("Изменен адрес извещателя на: " + numNewAddr.Value, Color.Black);
             chEditNewAddr.Checked = false;
         }
@@ -676,9 +672,7 @@ namespace GradTuner
 
         private void cmdAppCount_Click(object sender, EventArgs e)
         {
-            byte byteNumCount = (byte)numCount.Value;
-
-            cPort.Send_Cmd_buff(7, byteNumCount);
+            cPort.Send_Cmd_buff(7, (byte)numCount.Value);
             chEditCount.Checked = false;
         }
         #endregion

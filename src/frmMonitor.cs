@@ -119,7 +119,7 @@ namespace GradTuner
             int n = ListLog.Items.Count;
             if (n > 1000)
             {
-                ListLog.Items[ListLog.Items.Count - 1].Remove();
+                ListLog.Items[n - 1].Remove();
             }
         }
 
